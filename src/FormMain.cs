@@ -45,8 +45,11 @@ namespace NankaiBakabon
 		/// </summary>
 		private void PropertyValue2Control()
 		{
-			nudSentenceNumMin.Value = appProp.SentenceNumMin;
-			nudSentenceNumMax.Value = appProp.SentenceNumMax;
+			// Each ValueChanged handler writes both controls back into appProp, so the saved range is
+			// read before either control is set.
+			int sentenceNumMin = appProp.SentenceNumMin, sentenceNumMax = appProp.SentenceNumMax;
+			nudSentenceNumMin.Value = sentenceNumMin;
+			nudSentenceNumMax.Value = sentenceNumMax;
 		}
 
 		/// <summary>
@@ -104,9 +107,6 @@ namespace NankaiBakabon
 			appProp.DictionaryDataFilepath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(appPath), @"dictionary");
 
 			//	プロパティ値をコントロールに表示
-			nudSentenceNumMax.Minimum = appProp.SentenceNumMin;
-			// The min control's Maximum is capped at the saved max for the same reason.
-			nudSentenceNumMin.Maximum = appProp.SentenceNumMax;
 			PropertyValue2Control();
 
 			//	フォルダ存在確認
