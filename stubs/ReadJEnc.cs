@@ -17,11 +17,11 @@ namespace Hnx8.ReadJEnc
 		/// </summary>
 		public Encoding GetEncoding(byte[] bytes, int len, out string text)
 		{
-			Encoding encoding = null;
+			// Strict UTF-8 throws on the first byte sequence that is not UTF-8.
+			Encoding encoding = new UTF8Encoding(false, true);
 			int bom = 0;
 			if (3 <= len && bytes[0] == 0xEF && bytes[1] == 0xBB && bytes[2] == 0xBF)
 			{
-				encoding = new UTF8Encoding(false);
 				bom = 3;
 			}
 			else if (2 <= len && bytes[0] == 0xFF && bytes[1] == 0xFE)
@@ -34,21 +34,16 @@ namespace Hnx8.ReadJEnc
 				encoding = Encoding.BigEndianUnicode;
 				bom = 2;
 			}
-			else
-			{
-				// Strict UTF-8 throws on the first byte sequence that is not UTF-8.
-				encoding = new UTF8Encoding(false, true);
-				try
-				{
-					encoding.GetString(bytes, 0, len);
-				}
-				catch (DecoderFallbackException)
-				{
-					encoding = Encoding.GetEncoding("shift_jis");
-				}
-			}
 
-			text = encoding.GetString(bytes, bom, len - bom);
+			try
+			{
+				text = encoding.GetString(bytes, bom, len - bom);
+			}
+			catch (DecoderFallbackException)
+			{
+				encoding = Encoding.GetEncoding("shift_jis");
+				text = encoding.GetString(bytes, 0, len);
+			}
 			return encoding;
 		}
 	}
