@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -110,6 +111,100 @@ namespace NankaiBakabon.Tests
 
 			var saved = (ApplicationProperty)FileIO.DeserializeXml(SettingsFilepath(), typeof(ApplicationProperty));
 			Assert.Equal(new[] { 2, 7 }, new[] { saved.SentenceNumMin, saved.SentenceNumMax });
+		}
+
+		static ToolStripMenuItem MenuItem(Form form, string name)
+		{
+			return form.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+				.SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>()).Single(item => item.Name == name);
+		}
+
+		/// <summary>
+		/// Clicks a menu item of the form. A timer hands each dialog that the click opens to answer
+		/// once, and closes it on a later tick if it is still there, so a broken job fails the test
+		/// instead of hanging it. Returns the dialogs seen.
+		/// </summary>
+		static int ClickMenuItem(Form form, string name, Action<Form> answer)
+		{
+			var seen = new List<Form>();
+			using (var timer = new Timer { Interval = 300 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+					{
+						if (seen.Contains(dialog))
+						{
+							dialog.Close();
+							continue;
+						}
+						seen.Add(dialog);
+						try { answer(dialog); }
+						catch (Exception) { dialog.Close(); }
+					}
+				};
+				timer.Start();
+				MenuItem(form, name).PerformClick();
+			}
+			return seen.Count;
+		}
+
+		static Control Child(Control parent, string text)
+		{
+			return parent.Controls.Cast<Control>().First(c => c.Text == text);
+		}
+
+		[Fact]
+		public void MainFormSavesTheTextToTheChosenFileAndSkipsAnEmptyBox()
+		{
+			string filepath = Path.Combine(TestFiles.NewFolder(), "saved.txt");
+
+			using (var form = new FormMain())
+			{
+				form.Show();
+				Pump(500);
+				var result = Find<TextBox>(form, "txtResult");
+				result.Text = "なんかバカボン。" + Environment.NewLine + "二行目。";
+
+				int dialogs = ClickMenuItem(form, "miFile_Save", dialog =>
+				{
+					Child(dialog, "難解バカボン.txt").Text = filepath;
+					((Button)Child(dialog, "Save")).PerformClick();
+				});
+				Assert.Equal(1, dialogs);
+				Assert.Equal(result.Text, File.ReadAllText(filepath));
+
+				result.Text = string.Empty;
+				Assert.Equal(0, ClickMenuItem(form, "miFile_Save", dialog => { }));
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void MainFormShowsTheVersionDialogAndOkClosesIt()
+		{
+			var labels = new List<string>();
+			DialogResult answered = DialogResult.None;
+
+			using (var form = new FormMain())
+			{
+				form.Show();
+				Pump(500);
+				int dialogs = ClickMenuItem(form, "miHelp_Version", dialog =>
+				{
+					labels.AddRange(dialog.Controls.OfType<Label>().Select(label => label.Text));
+					((Button)Child(dialog, "OK")).PerformClick();
+					answered = dialog.DialogResult;
+				});
+				form.Close();
+				Assert.Equal(1, dialogs);
+			}
+
+			// The program's own name and version; Application.ProductName here would be the test assembly's.
+			var program = FileVersionInfo.GetVersionInfo(typeof(FormMain).Assembly.Location);
+			Assert.Contains(program.ProductName, labels);
+			Assert.Contains("バージョン " + program.ProductVersion, labels);
+			Assert.Equal(DialogResult.OK, answered);
 		}
 
 		[Fact]
