@@ -200,6 +200,7 @@ namespace NankaiBakabon
 
 			//	選択解除アイテムを保持
 			appProp.NotUseDictionaies = form.UnselectedItems();
+			form.Dispose();
 
 			//	プロパティをXMLにシリアライズ
 			if (!FileIO.SerializeXml(AppPropFilepath(), appProp))
@@ -225,6 +226,7 @@ namespace NankaiBakabon
 
 			//	プロパティフォーム表示
 			form.ShowDialog();
+			form.Dispose();
 			//	プロパティをXMLにシリアライズ
 			if (!FileIO.SerializeXml(AppPropFilepath(), appProp))
 			{
@@ -309,13 +311,14 @@ namespace NankaiBakabon
 				form.Progress.Visible = true;
 				form.Message.Visible = false;
 				// Dictionaries are reloaded on every generate, so files added to or removed from
-				// the folder since startup take effect. LoadAllDictionaries clears and refills the
-				// shared list on a worker thread. Nothing else may read the list until this await
-				// completes.
+				// the folder since startup take effect. LoadAllDictionaries fills a new list on a
+				// worker thread and then swaps it in, so a startup load still running cannot mix
+				// with this one.
 				await Task.Run(()=> { LoadAllDictionaries(appProp.DictionaryDataFilepath); });
 				form.Close();
 			};
 			form.ShowDialog( this );
+			form.Dispose();
 
 			//	不使用辞書アイテムを除く
 			var db = dictionaries.Where( d => !appProp.NotUseDictionaies.Contains( d.Name ) );
@@ -362,6 +365,7 @@ namespace NankaiBakabon
 				txtResult.AppendText( data );
 			};
 			form.ShowDialog(this);
+			form.Dispose();
 			//	ガベージコレクター起動
 			GC.Collect();
 		}
@@ -403,22 +407,23 @@ namespace NankaiBakabon
 		/// <param name="datafolderpath">対象辞書フォルダパス</param>
 		void LoadAllDictionaries(string datafolderpath)
 		{
-			//	辞書データのクリア
-			dictionaries.Clear();
+			//	辞書データの新規作成(読み込み中の他スレッドと同じリストを触らないよう、最後に差し替える)
+			List<DictionaryData> loaded = new List<DictionaryData>();
 
 			//	辞書ファイルをすべて取得
 			var dbfiles = FileIO.GetAllDictionaryFilepaths( datafolderpath );
 
-			//	辞書データファイル毎に読み込んでいく
-			foreach (var file in dbfiles)
+			//	辞書データファイル毎に読み込んでいく(フォルダがない時は null なので、空のまま)
+			foreach (var file in dbfiles ?? new string[0])
 			{
 				DictionaryData data;
 				// Files that fail to load are skipped silently and leave no entry.
 				if(FileIO.LoadNB1( file, out data) )
 				{
-					dictionaries.Add(data);
+					loaded.Add(data);
 				}
 			}
+			dictionaries = loaded;
 		}
 
 		/// <summary>

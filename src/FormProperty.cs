@@ -84,8 +84,10 @@ namespace NankaiBakabon
     {
       if (appProp == null)
         return;
-      // Resets only the lengths and ratios. Punctuation marks are kept, so the text boxes show the
-      // current marks again.
+      // Resets only the lengths and ratios. The punctuation marks typed so far are kept first, so
+      // the text boxes show them again.
+      appProp.StringComma = this.txtComma.Text;
+      appProp.StringPeriod = this.txtPeriod.Text;
       appProp.InitializeParameter();
       Value2Control();
     }

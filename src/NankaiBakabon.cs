@@ -247,6 +247,7 @@ namespace NankaiBakabon
 
 			while (true)
 			{
+				string szTail = null, bmTail = null;	// 採用された時だけ sz_b, bm_b に入れる語尾
 				// An emptied queue is refilled and reshuffled from every dictionary, so words
 				// repeat only after the list is used up.
 				if (Words[wtype].Count <= 0)
@@ -293,8 +294,8 @@ namespace NankaiBakabon
 						}
 						else
 						{
-							// Only an accepted clause updates sz_b.
-							sz_b = msz;
+							// Only an accepted clause updates sz_b, just before the break below.
+							szTail = msz;
 						}
 					}
 
@@ -323,18 +324,7 @@ namespace NankaiBakabon
 						}
 						else
 						{
-							bm_b = msz;
-						}
-					}
-
-					if (wtype == Phrases.Intransitive || wtype == Phrases.Transitive)
-					{
-						// Keeps the last two characters of at most the three most recent verbs for
-						// the ending check.
-						jt_b.Enqueue(2 < tmp.Length ? tmp.Substring(tmp.Length - 2, 2) : tmp);
-						while (3 < jt_b.Count())
-						{
-							jt_b.Dequeue();
+							bmTail = msz;
 						}
 					}
 
@@ -361,6 +351,19 @@ namespace NankaiBakabon
 							continue; // 再検索
 					}
 
+					if (wtype == Phrases.Intransitive || wtype == Phrases.Transitive)
+					{
+						// Keeps the last two characters of at most the three most recent verbs for
+						// the ending check.
+						jt_b.Enqueue(2 < tmp.Length ? tmp.Substring(tmp.Length - 2, 2) : tmp);
+						while (3 < jt_b.Count())
+						{
+							jt_b.Dequeue();
+						}
+					}
+
+					if (szTail != null) sz_b = szTail;
+					if (bmTail != null) bm_b = bmTail;
 					break;
 				}
 			}

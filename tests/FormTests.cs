@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -223,6 +225,71 @@ namespace NankaiBakabon.Tests
 				Find<Button>(form, "btnClear").PerformClick();
 				Assert.Equal(string.Empty, result.Text);
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void GeneratingWhileTheStartupLoadRunsKeepsEachDictionaryOnce()
+		{
+			FileIO.SerializeXml(SettingsFilepath(), new ApplicationProperty());
+			string dir = Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "dictionary");
+			string[] words = Enumerable.Range(0, 5000).Select(i => "語" + i).ToArray();
+			var added = Enumerable.Range(0, 20).Select(i => TestFiles.WriteDictionary(dir, "large" + i, Encoding.UTF8, Enumerable.Repeat(words, 7).ToArray())).ToList();
+			try
+			{
+				using (var form = new FormMain())
+				{
+					form.Show();
+					// The startup load is still reading the large files when 生成 reloads them.
+					Application.DoEvents();
+					Find<Button>(form, "btnGenerate").PerformClick();
+					Pump(1000);
+					var loaded = (List<DictionaryData>)typeof(FormMain).GetField("dictionaries", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					Assert.Equal(added.Count + 1, loaded.Select(d => d.Name).Distinct().Count());
+					Assert.Equal(added.Count + 1, loaded.Count);
+					form.Close();
+				}
+			}
+			finally
+			{
+				added.ForEach(File.Delete);
+			}
+		}
+
+		[Fact]
+		public void GeneratingWithoutTheDictionaryFolderClosesTheProgressDialog()
+		{
+			string dir = Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "dictionary");
+			Directory.Move(dir, dir + ".away");
+			try
+			{
+				int leftOpen = 0;
+				using (var form = new FormMain())
+				using (var timer = new Timer { Interval = 2000 })
+				{
+					timer.Tick += (sender, e) =>
+					{
+						foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+						{
+							leftOpen++;
+							dialog.Close();
+						}
+					};
+					timer.Start();
+					form.Show();
+					Pump(2500);
+					Assert.Equal(1, leftOpen);	// 辞書データフォルダがありません
+
+					leftOpen = 0;
+					Find<Button>(form, "btnGenerate").PerformClick();
+					Assert.Equal(0, leftOpen);
+					Assert.Equal(string.Empty, Find<TextBox>(form, "txtResult").Text);
+					form.Close();
+				}
+			}
+			finally
+			{
+				Directory.Move(dir + ".away", dir);
 			}
 		}
 	}
