@@ -16,7 +16,7 @@ namespace NankaiBakabon
     // 使用しない辞書ファイルの名前(拡張子を除く)
     // 複数列にすると配列になる
     [XmlArray("使用しない辞書ファイル名_拡張子除く"), XmlArrayItem("辞書名")]
-    public string[] NotUseDictionaies { get; set; }
+    public string[] NotUseDictionaries { get; set; }
     // 段落文書数最小
     [XmlElement("段落文書数最小")]
     public int SentenceNumMin { get; set; }
@@ -61,7 +61,7 @@ namespace NankaiBakabon
     {
       this.DictionaryDataFilepath = string.Empty;
       // An empty array rather than null, so callers can loop over it without a null check.
-      this.NotUseDictionaies = new string[] { };
+      this.NotUseDictionaries = new string[] { };
       this.SentenceNumMin = 3;
       this.SentenceNumMax = 5;
       this.StringComma = "、";

@@ -60,8 +60,8 @@ namespace NankaiBakabon
 			{
 				string dictionaryName = Path.GetFileNameWithoutExtension(p);
 				// A dictionary is checked unless its file name, without extension, is in
-				// NotUseDictionaies, so newly added files start checked.
-				bool isChecked = (appProp.NotUseDictionaies == null || !appProp.NotUseDictionaies.Contains(dictionaryName)); // nullチェック
+				// NotUseDictionaries, so newly added files start checked.
+				bool isChecked = (appProp.NotUseDictionaries == null || !appProp.NotUseDictionaries.Contains(dictionaryName)); // nullチェック
 				chbDictionaries.Items.Add(dictionaryName, isChecked);
 			}
 		}

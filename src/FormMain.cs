@@ -199,7 +199,7 @@ namespace NankaiBakabon
 			form.ShowDialog();
 
 			//	選択解除アイテムを保持
-			appProp.NotUseDictionaies = form.UnselectedItems();
+			appProp.NotUseDictionaries = form.UnselectedItems();
 			form.Dispose();
 
 			//	プロパティをXMLにシリアライズ
@@ -321,7 +321,7 @@ namespace NankaiBakabon
 			form.Dispose();
 
 			//	不使用辞書アイテムを除く
-			var db = dictionaries.Where( d => !appProp.NotUseDictionaies.Contains( d.Name ) );
+			var db = dictionaries.Where( d => !appProp.NotUseDictionaries.Contains( d.Name ) );
 			// Nothing is generated and no message is shown when every loaded dictionary is
 			// excluded or none were loaded.
 			if( db.Count() <= 0 )
@@ -463,7 +463,7 @@ namespace NankaiBakabon
 		private System.Windows.Forms.TextBox txtResult;
 		private System.Windows.Forms.Button btnClear;
 		private System.Windows.Forms.MenuStrip menuStrip;
-		private System.Windows.Forms.ToolStripMenuItem miFIle;
+		private System.Windows.Forms.ToolStripMenuItem miFile;
 		private System.Windows.Forms.ToolStripMenuItem miFile_Save;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem miFile_SelectDict;
@@ -492,7 +492,7 @@ namespace NankaiBakabon
 			this.txtResult = new System.Windows.Forms.TextBox();
 			this.btnClear = new System.Windows.Forms.Button();
 			this.menuStrip = new System.Windows.Forms.MenuStrip();
-			this.miFIle = new System.Windows.Forms.ToolStripMenuItem();
+			this.miFile = new System.Windows.Forms.ToolStripMenuItem();
 			this.miFile_Save = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.miFile_SelectDict = new System.Windows.Forms.ToolStripMenuItem();
@@ -553,7 +553,7 @@ namespace NankaiBakabon
 			// menuStrip
 			// 
 			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.miFIle,
+            this.miFile,
             this.miHelp});
 			this.menuStrip.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip.Name = "menuStrip";
@@ -561,18 +561,18 @@ namespace NankaiBakabon
 			this.menuStrip.TabIndex = 3;
 			this.menuStrip.Text = "menuStrip1";
 			// 
-			// miFIle
+			// miFile
 			// 
-			this.miFIle.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.miFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miFile_Save,
             this.toolStripSeparator1,
             this.miFile_SelectDict,
             this.miFile_Property,
             this.toolStripSeparator2,
             this.miFile_Exit});
-			this.miFIle.Name = "miFIle";
-			this.miFIle.Size = new System.Drawing.Size(67, 20);
-			this.miFIle.Text = "ファイル(&F)";
+			this.miFile.Name = "miFile";
+			this.miFile.Size = new System.Drawing.Size(67, 20);
+			this.miFile.Text = "ファイル(&F)";
 			// 
 			// miFile_Save
 			// 

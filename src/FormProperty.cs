@@ -12,7 +12,7 @@ namespace NankaiBakabon
     private Button btnSelectDictionaryDataFolderpath;
     private GroupBox grpPhraseRatio;
     private Label label1;
-    private Label lblAverbPhrasesOmitted;
+    private Label lblAdverbPhrasesOmitted;
     private Label lblSubjectOmitted;
     private Button btnClose;
     private Label lblConnectionClauseRatio;
@@ -25,7 +25,7 @@ namespace NankaiBakabon
     public NumericUpDown nudConnectionClauseRatio;
     public NumericUpDown nudEndOfSentenceRatio;
     public NumericUpDown nudTransitiveRatio;
-    public NumericUpDown nudAverbPhrasesOmitted;
+    public NumericUpDown nudAdverbPhrasesOmitted;
     public NumericUpDown nudSubjectOmitted;
     private Button btnInitializeRatioValues;
     private GroupBox grpSentenceLength;
@@ -69,7 +69,7 @@ namespace NankaiBakabon
       appProp.mx = Convert.ToInt32(this.nudSentenceLengthMax.Value);
       // 生成割合
       appProp.sc = Convert.ToInt32(this.nudSubjectOmitted.Value);
-      appProp.sh = Convert.ToInt32(this.nudAverbPhrasesOmitted.Value);
+      appProp.sh = Convert.ToInt32(this.nudAdverbPhrasesOmitted.Value);
       appProp.jt = Convert.ToInt32(this.nudTransitiveRatio.Value);
       appProp.sz = Convert.ToInt32(this.nudConnectionClauseRatio.Value);
       appProp.bm = Convert.ToInt32(this.nudEndOfSentenceRatio.Value);
@@ -123,7 +123,7 @@ namespace NankaiBakabon
       this.nudSentenceLengthMax.Value = appProp.mx;
       // 生成割合
       this.nudSubjectOmitted.Value = appProp.sc;
-      this.nudAverbPhrasesOmitted.Value = appProp.sh;
+      this.nudAdverbPhrasesOmitted.Value = appProp.sh;
       this.nudTransitiveRatio.Value = appProp.jt;
       this.nudConnectionClauseRatio.Value = appProp.sz;
       this.nudEndOfSentenceRatio.Value = appProp.bm;
@@ -163,8 +163,8 @@ namespace NankaiBakabon
       this.nudConnectionClauseRatio = new System.Windows.Forms.NumericUpDown();
       this.label1 = new System.Windows.Forms.Label();
       this.nudTransitiveRatio = new System.Windows.Forms.NumericUpDown();
-      this.lblAverbPhrasesOmitted = new System.Windows.Forms.Label();
-      this.nudAverbPhrasesOmitted = new System.Windows.Forms.NumericUpDown();
+      this.lblAdverbPhrasesOmitted = new System.Windows.Forms.Label();
+      this.nudAdverbPhrasesOmitted = new System.Windows.Forms.NumericUpDown();
       this.lblSubjectOmitted = new System.Windows.Forms.Label();
       this.nudSubjectOmitted = new System.Windows.Forms.NumericUpDown();
       this.btnClose = new System.Windows.Forms.Button();
@@ -183,7 +183,7 @@ namespace NankaiBakabon
       ((System.ComponentModel.ISupportInitialize)(this.nudEndOfSentenceRatio)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudConnectionClauseRatio)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudTransitiveRatio)).BeginInit();
-      ((System.ComponentModel.ISupportInitialize)(this.nudAverbPhrasesOmitted)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.nudAdverbPhrasesOmitted)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudSubjectOmitted)).BeginInit();
       this.grpSentenceLength.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.nudSentenceLengthMin)).BeginInit();
@@ -239,8 +239,8 @@ namespace NankaiBakabon
       this.grpPhraseRatio.Controls.Add(this.nudConnectionClauseRatio);
       this.grpPhraseRatio.Controls.Add(this.label1);
       this.grpPhraseRatio.Controls.Add(this.nudTransitiveRatio);
-      this.grpPhraseRatio.Controls.Add(this.lblAverbPhrasesOmitted);
-      this.grpPhraseRatio.Controls.Add(this.nudAverbPhrasesOmitted);
+      this.grpPhraseRatio.Controls.Add(this.lblAdverbPhrasesOmitted);
+      this.grpPhraseRatio.Controls.Add(this.nudAdverbPhrasesOmitted);
       this.grpPhraseRatio.Controls.Add(this.lblSubjectOmitted);
       this.grpPhraseRatio.Controls.Add(this.nudSubjectOmitted);
       this.grpPhraseRatio.Location = new System.Drawing.Point(12, 155);
@@ -361,23 +361,23 @@ namespace NankaiBakabon
             0,
             0});
       // 
-      // lblAverbPhrasesOmitted
+      // lblAdverbPhrasesOmitted
       // 
-      this.lblAverbPhrasesOmitted.AutoSize = true;
-      this.lblAverbPhrasesOmitted.Location = new System.Drawing.Point(26, 52);
-      this.lblAverbPhrasesOmitted.Name = "lblAverbPhrasesOmitted";
-      this.lblAverbPhrasesOmitted.Size = new System.Drawing.Size(65, 12);
-      this.lblAverbPhrasesOmitted.TabIndex = 11;
-      this.lblAverbPhrasesOmitted.Text = "副詞句省略";
+      this.lblAdverbPhrasesOmitted.AutoSize = true;
+      this.lblAdverbPhrasesOmitted.Location = new System.Drawing.Point(26, 52);
+      this.lblAdverbPhrasesOmitted.Name = "lblAdverbPhrasesOmitted";
+      this.lblAdverbPhrasesOmitted.Size = new System.Drawing.Size(65, 12);
+      this.lblAdverbPhrasesOmitted.TabIndex = 11;
+      this.lblAdverbPhrasesOmitted.Text = "副詞句省略";
       // 
-      // nudAverbPhrasesOmitted
+      // nudAdverbPhrasesOmitted
       // 
-      this.nudAverbPhrasesOmitted.Location = new System.Drawing.Point(97, 50);
-      this.nudAverbPhrasesOmitted.Name = "nudAverbPhrasesOmitted";
-      this.nudAverbPhrasesOmitted.Size = new System.Drawing.Size(60, 19);
-      this.nudAverbPhrasesOmitted.TabIndex = 32;
-      this.nudAverbPhrasesOmitted.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-      this.nudAverbPhrasesOmitted.Value = new decimal(new int[] {
+      this.nudAdverbPhrasesOmitted.Location = new System.Drawing.Point(97, 50);
+      this.nudAdverbPhrasesOmitted.Name = "nudAdverbPhrasesOmitted";
+      this.nudAdverbPhrasesOmitted.Size = new System.Drawing.Size(60, 19);
+      this.nudAdverbPhrasesOmitted.TabIndex = 32;
+      this.nudAdverbPhrasesOmitted.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+      this.nudAdverbPhrasesOmitted.Value = new decimal(new int[] {
             50,
             0,
             0,
@@ -581,7 +581,7 @@ namespace NankaiBakabon
       ((System.ComponentModel.ISupportInitialize)(this.nudEndOfSentenceRatio)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudConnectionClauseRatio)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudTransitiveRatio)).EndInit();
-      ((System.ComponentModel.ISupportInitialize)(this.nudAverbPhrasesOmitted)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.nudAdverbPhrasesOmitted)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudSubjectOmitted)).EndInit();
       this.grpSentenceLength.ResumeLayout(false);
       this.grpSentenceLength.PerformLayout();

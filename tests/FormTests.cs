@@ -39,7 +39,7 @@ namespace NankaiBakabon.Tests
 			string dir = TestFiles.NewFolder();
 			File.WriteAllText(Path.Combine(dir, "used.nb1"), "");
 			File.WriteAllText(Path.Combine(dir, "unused.nb1"), "");
-			var appProp = new ApplicationProperty { DictionaryDataFilepath = dir, NotUseDictionaies = new[] { "unused" } };
+			var appProp = new ApplicationProperty { DictionaryDataFilepath = dir, NotUseDictionaries = new[] { "unused" } };
 
 			using (var form = new FormDictionary { appProp = appProp })
 			{

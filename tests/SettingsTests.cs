@@ -12,7 +12,7 @@ namespace NankaiBakabon.Tests
 			string filepath = Path.Combine(dir, "settings.xml");
 			var saved = new ApplicationProperty
 			{
-				NotUseDictionaies = new[] { "a", "b" },
+				NotUseDictionaries = new[] { "a", "b" },
 				SentenceNumMin = 2, SentenceNumMax = 8,
 				StringComma = "，", StringPeriod = "！",
 				mn = 2, mx = 6, sc = 10, sh = 20, jt = 40, sz = 60, bm = 70
@@ -21,7 +21,7 @@ namespace NankaiBakabon.Tests
 			Assert.True(FileIO.SerializeXml(filepath, saved));
 			var read = (ApplicationProperty)FileIO.DeserializeXml(filepath, typeof(ApplicationProperty));
 
-			Assert.Equal(saved.NotUseDictionaies, read.NotUseDictionaies);
+			Assert.Equal(saved.NotUseDictionaries, read.NotUseDictionaries);
 			Assert.Equal(new[] { 2, 8, 2, 6, 10, 20, 40, 60, 70 },
 				new[] { read.SentenceNumMin, read.SentenceNumMax, read.mn, read.mx, read.sc, read.sh, read.jt, read.sz, read.bm });
 			Assert.Equal("，！", read.StringComma + read.StringPeriod);
