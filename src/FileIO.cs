@@ -98,7 +98,7 @@ namespace NankaiBakabon
 
 			// ReadJEnc detects the Japanese text encoding from the bytes and writes the decoded
 			// text to contents.
-			var encode = Hnx8.ReadJEnc.ReadJEnc.JP.GetEncoding(fileBytes, fileBytes.Length, out contents);
+			Hnx8.ReadJEnc.ReadJEnc.JP.GetEncoding(fileBytes, fileBytes.Length, out contents);
 
 			return true;
 		}

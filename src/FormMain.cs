@@ -163,13 +163,13 @@ namespace NankaiBakabon
 			// The process working directory stays as it was after the dialog closes.
 			sfd.RestoreDirectory = true;
 
-			using (SaveFileDialog dlg = sfd)
+			using (sfd)
 			{
 				//	ダイアログ表示 かつ 入力OKの時
-				if( dlg.ShowDialog() == DialogResult.OK )
+				if( sfd.ShowDialog() == DialogResult.OK )
 				{
 					//	ファイル保存
-					using (StreamWriter sw = new System.IO.StreamWriter( dlg.FileName ))
+					using (StreamWriter sw = new System.IO.StreamWriter( sfd.FileName ))
 					{
 						// StreamWriter with only a path writes UTF-8 without a byte-order mark.
 						sw.Write( txtResult.Text );
@@ -358,11 +358,9 @@ namespace NankaiBakabon
 				// Generate runs off the UI thread. After the await, execution returns to the UI
 				// thread, so the dialog can be closed and the text box appended to directly.
 				string result = await Task.Run(() => { return okashiNaMoji.Generate( sentenceNumMin, sentenceNumMax ); });
-				//	生成データ
-				string data = result;
 				form.Close();
 				//	結果					
-				txtResult.AppendText( data );
+				txtResult.AppendText( result );
 			};
 			form.ShowDialog(this);
 			form.Dispose();

@@ -122,40 +122,35 @@ namespace NankaiBakabon
 					// 時間をのっとってきた等
 					if (appProp.sh < rand.Next(100))
 					{
-						string wtmp = sel(Phrases.Adverb);
-						sb.Append(wtmp);
+						sb.Append(sel(Phrases.Adverb));
 					}
 
 					// 状況設定
 					if (once || appProp.sc < rand.Next(100))
 					{
 						once = false;
-						string wtmp = sel(Phrases.Noun);
-						sb.Append(wtmp);
-						wtmp = sel(Phrases.Postposition);
-						sb.Append(wtmp);
+						sb.Append(sel(Phrases.Noun));
+						sb.Append(sel(Phrases.Postposition));
 					}
 
 					// 時間をのっとってきた等
 					if (appProp.sh < rand.Next(100))
 					{
-						string wtmp = sel(Phrases.Adverb);
-						sb.Append(wtmp);
+						sb.Append(sel(Phrases.Adverb));
 					}
 
 					// 他動詞か自動詞か
-					string vtmp = string.Empty;
+					string verb;
 					// jt is the percent chance of an intransitive verb; otherwise a noun object
 					// comes before a transitive one.
 					if (rand.Next(100) < appProp.jt)
 					{
-						vtmp = sel(Phrases.Intransitive);
+						verb = sel(Phrases.Intransitive);
 					}
 					else
 					{
-						string wtmp = sel(Phrases.Noun);
-						sb.Append(wtmp);
-						vtmp = sel(Phrases.Transitive);
+						sb.Append(sel(Phrases.Noun));
+						verb = sel(Phrases.Transitive);
 					}
 
 					// Only the last clause gets the sentence ending and period. Earlier clauses
@@ -164,22 +159,20 @@ namespace NankaiBakabon
 					{
 						if (rand.Next(100) < appProp.sz)
 						{
-							sb.Append(vtmp);
-							string wtmp = sel(Phrases.ConnectionClause);
-							sb.Append(wtmp);
+							sb.Append(verb);
+							sb.Append(sel(Phrases.ConnectionClause));
 						}
 						else
-							sb.Append(inflect(vtmp));
+							sb.Append(inflect(verb));
 					}
 					else
 					{
-						sb.Append(vtmp);
+						sb.Append(verb);
 
 						// これはしない的な
 						if (rand.Next(100) < appProp.bm)
 						{
-							string wtmp = sel(Phrases.EndOfSentence);
-							sb.Append(wtmp);
+							sb.Append(sel(Phrases.EndOfSentence));
 						}
 
 						sb.Append(appProp.StringPeriod);
