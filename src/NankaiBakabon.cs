@@ -190,9 +190,9 @@ namespace NankaiBakabon
 		/// <summary>
 		/// 動詞を接続動詞に語形変化させる関数
 		/// </summary>
-		/// <param name="tmp"></param>
+		/// <param name="verb"></param>
 		/// <returns></returns>
-		private string inflect(string tmp)
+		private string inflect(string verb)
 		{
 			// Suffixes are tried longest first, so "しない" becomes "せず" before any shorter rule
 			// applies. A suffix only matches if at least one character comes before it. Example:
@@ -204,24 +204,24 @@ namespace NankaiBakabon
 				{ 3, new Dictionary<string, string>() { { "しない", "せず" }, { "はない", "はなく" }, { "がない", "がなく" }, { "にない", "になく" }, { "ている", "ており" }, { "でいる", "でおり" } } }
 			};
 			bool isInflect = false;
-			string tmp2 = string.Empty;
-			string tmp3 = string.Empty;
+			string stem = string.Empty;
+			string suffix = string.Empty;
 			foreach (int i in new int[] { 3, 2, 1 })
 			{
-				if (i < tmp.Length)
+				if (i < verb.Length)
 				{
-					tmp2 = tmp.Substring(0, tmp.Length - i);
-					tmp3 = tmp.Substring(tmp.Length - i, i);
-					if (inflection[i].ContainsKey(tmp3))
+					stem = verb.Substring(0, verb.Length - i);
+					suffix = verb.Substring(verb.Length - i, i);
+					if (inflection[i].ContainsKey(suffix))
 					{
-						tmp2 = tmp2 + inflection[i][tmp3];
+						stem = stem + inflection[i][suffix];
 						isInflect = true;
 						break;
 					}
 				}
 			}
 
-			return ((isInflect ? tmp2 : tmp + "し") + appProp.StringComma);
+			return ((isInflect ? stem : verb + "し") + appProp.StringComma);
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace NankaiBakabon
 			int sz = 15; // あまりにも長いやつを回避させる
 			int bm = 15; // あまりにも長いやつを回避させる
 			int id = 15; // あまりにも長いやつを回避させる
-			string tmp;
+			string word;
 
 			while (true)
 			{
@@ -248,14 +248,14 @@ namespace NankaiBakabon
 					Words[wtype] = new Queue<string>(Dictionaries.SelectMany(d => d.Words[wtype]).Distinct().OrderBy(w => Guid.NewGuid()));
 				}
 
-				tmp = Words[wtype].Dequeue();
+				word = Words[wtype].Dequeue();
 
 				// 直前に副詞が来た場合は選び直す
-				if (PrevPhrase == Phrases.Adverb && !string.IsNullOrEmpty(PrevWord) && PrevWord.EndsWith("い") && 2 <= tmp.Length && new string[] { "べか", "べき", "べく", "べし", "しか", "ため", "には", "まで" }.Contains(tmp.Substring(0, 2)))
+				if (PrevPhrase == Phrases.Adverb && !string.IsNullOrEmpty(PrevWord) && PrevWord.EndsWith("い") && 2 <= word.Length && new string[] { "べか", "べき", "べく", "べし", "しか", "ため", "には", "まで" }.Contains(word.Substring(0, 2)))
 				{
 					// Rejected words go to the back of the queue rather than being dropped, so the
 					// list keeps its size.
-					Words[wtype].Enqueue(tmp);
+					Words[wtype].Enqueue(word);
 				}
 				else
 				{
@@ -273,7 +273,7 @@ namespace NankaiBakabon
 					{
 						// Compares the last two characters once punctuation and the comma are
 						// removed; a clause ending like the previous accepted one is drawn again.
-						string msz = remove(tmp, KUGIRI);
+						string msz = remove(word, KUGIRI);
 
 						msz = msz.Replace(appProp.StringComma, "");
 						if (2 < msz.Length)
@@ -282,7 +282,7 @@ namespace NankaiBakabon
 						if (msz == sz_b)
 						{
 							sz--; // もう被らないや...
-							Words[wtype].Enqueue(tmp); // とりあえずキューに追加
+							Words[wtype].Enqueue(word); // とりあえずキューに追加
 							continue; // 再検索
 						}
 						else
@@ -295,15 +295,15 @@ namespace NankaiBakabon
 					if (0 < bm && wtype == Phrases.EndOfSentence)
 					{
 						// 文章末尾を整理　（。、。みたいなション）
-						string msz = tmp;
+						string msz = word;
 						// Endings of two characters or fewer are compared whole.
 						if (2 < msz.Length)
-							msz = msz.Substring(tmp.Length - 2, 2);
+							msz = msz.Substring(word.Length - 2, 2);
 
 						if (msz == bm_b)
 						{
 							bm--; // もう被らないや...
-							Words[wtype].Enqueue(tmp); // とりあえずキューに追加
+							Words[wtype].Enqueue(word); // とりあえずキューに追加
 							continue; // 再検索
 						}
 						// ねよう」とする的な
@@ -312,7 +312,7 @@ namespace NankaiBakabon
 							// An ending whose last two characters match the tail of one of the
 							// last three verbs is also drawn again.
 							bm--; // もう被らないや...
-							Words[wtype].Enqueue(tmp); // とりあえずキューに追加
+							Words[wtype].Enqueue(word); // とりあえずキューに追加
 							continue; // 再検索
 						}
 						else
@@ -331,10 +331,10 @@ namespace NankaiBakabon
 						string[] sarray = new string[] { "であ", "され", "とい", "と言", "でき", "もの" };
 						foreach (string s in sarray)
 						{
-							if (PrevWord.Contains(s) && tmp.Contains(s))
+							if (PrevWord.Contains(s) && word.Contains(s))
 							{
 								id--; // もう被らないや...
-								Words[wtype].Enqueue(tmp); // とりあえずキューに追加
+								Words[wtype].Enqueue(word); // とりあえずキューに追加
 								reselect = true;
 								break;
 							}
@@ -348,7 +348,7 @@ namespace NankaiBakabon
 					{
 						// Keeps the last two characters of at most the three most recent verbs for
 						// the ending check.
-						jt_b.Enqueue(2 < tmp.Length ? tmp.Substring(tmp.Length - 2, 2) : tmp);
+						jt_b.Enqueue(2 < word.Length ? word.Substring(word.Length - 2, 2) : word);
 						while (3 < jt_b.Count())
 						{
 							jt_b.Dequeue();
@@ -363,9 +363,9 @@ namespace NankaiBakabon
 
 			// Only the accepted word becomes the previous word.
 			PrevPhrase = wtype;
-			PrevWord = tmp;
+			PrevWord = word;
 
-			return tmp;
+			return word;
 		}
 	}
 }
